@@ -1,0 +1,15 @@
+namespace NameBasedGrid.Examples.Basic
+{
+    using System.Windows;
+
+    /// <summary>
+    /// Application entry type; the start window comes from the XAML startup setting, not from code
+    /// here.
+    /// </summary>
+    public class App : System.Windows.Application
+    {
+        public App()
+        {
+        }
+    }
+}
