@@ -17,7 +17,7 @@ namespace NameBasedGrid.Examples.Dynamic
 
         public Window1()
         {
-            InitializeComponent();
+            this.InitializeComponent();
 
             // The window content is the grid declared in Window1.xaml; this cast relies on that.
             this.grid = (NameBasedGrid)this.Content;
@@ -25,19 +25,9 @@ namespace NameBasedGrid.Examples.Dynamic
 
         private void Button_Click(object sender, RoutedEventArgs e)
         {
-            {
-                ColumnOrRowList definitions = this.grid.ColumnDefinitions;
-                // Inserting before the last entry keeps the "add" column and row at the far end.
-                int index = this.grid.ColumnDefinitions.Count - 1;
-                ColumnOrRow item = new ColumnOrRow { Size = new GridLength(1.0, GridUnitType.Auto), Name = "c" + this.nextNumber };
-                definitions.Insert(index, item);
-            }
-            {
-                ColumnOrRowList definitions = this.grid.RowDefinitions;
-                int index = this.grid.RowDefinitions.Count - 1;
-                ColumnOrRow item = new ColumnOrRow { Size = new GridLength(1.0, GridUnitType.Auto), Name = "r" + this.nextNumber };
-                definitions.Insert(index, item);
-            }
+            // Inserting before the last entry keeps the "add" column and row at the far end.
+            this.grid.ColumnDefinitions.Insert(this.grid.ColumnDefinitions.Count - 1, new ColumnOrRow { Size = GridLength.Auto, Name = "c" + this.nextNumber });
+            this.grid.RowDefinitions.Insert(this.grid.RowDefinitions.Count - 1, new ColumnOrRow { Size = GridLength.Auto, Name = "r" + this.nextNumber });
 
             // The constructor adds the button to the grid itself, so the result needs no variable.
             new RemoveButton(this.grid, this.nextNumber);
