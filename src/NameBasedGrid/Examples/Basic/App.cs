@@ -6,7 +6,7 @@ namespace NameBasedGrid.Examples.Basic
     /// Application entry type; the start window comes from the XAML startup setting, not from code
     /// here.
     /// </summary>
-    public class App : System.Windows.Application
+    public class App : Application
     {
         public App()
         {

@@ -3,7 +3,7 @@ namespace NameBasedGrid.Examples.Basic
     using System.Windows;
     using System.Windows.Controls;
 
-    public partial class Window1 : System.Windows.Window
+    public partial class Window1 : Window
     {
         public Window1()
         {
