@@ -26,7 +26,7 @@ namespace NameBasedGrid.Examples.Dynamic
             this.row = "r" + number;
 
             NameBasedGrid.SetColumn(this, this.column);
-            NameBasedGrid.SetRow(this, row);
+            NameBasedGrid.SetRow(this, this.row);
             this.Content = number;
 
             owner.Children.Add(this);
@@ -38,7 +38,7 @@ namespace NameBasedGrid.Examples.Dynamic
             // First throws if no definition carries the name, so a second removal of the same
             // column or row would fail.
             this.owner.ColumnDefinitions.Remove(this.owner.ColumnDefinitions.First(cr => cr.Name == this.column));
-            this.owner.RowDefinitions.Remove(this.owner.RowDefinitions.First(cr =>cr.Name == this.row));
+            this.owner.RowDefinitions.Remove(this.owner.RowDefinitions.First(cr => cr.Name == this.row));
             base.OnClick();
         }
     }
