@@ -2,11 +2,11 @@ using System.Windows;
 
 namespace Examples.Dynamic
 {
+    /// <summary>
+    /// Application class whose startup window is set in App.xaml.
+    /// </summary>
     public partial class App : Application
     {
-        /// <summary>
-        /// Application class whose startup window is set in App.xaml.
-        /// </summary>
         public App()
         {
         }
